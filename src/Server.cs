@@ -506,7 +506,7 @@ namespace Jalmebex.USI
 			else if (genderText == "M") gender = Jalmebex.USI.USIService.PersonalDetailsTypeGender.M;
 			else if (genderText == "X") gender = Jalmebex.USI.USIService.PersonalDetailsTypeGender.X;
 			else return ErrorXml(string.Format("Unknown <gender> \"{0}\"", genderText));
-			// <document?>
+			request.elementTryOpen("document"); // <document?>
 			if (request.elementTryOpen("birth-certificate"))
 			{
 				// <birth-certificate>
