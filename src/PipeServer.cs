@@ -55,6 +55,12 @@ namespace Jalmebex.USI
 		{
 			byte[] buf = new byte[3];
 			int used = stream.Read(buf, 0, 3);
+			while (used > 0 && used < 3)
+			{
+				int n = stream.Read(buf, used, 3 - used);
+				if (n == 0) break;
+				used += n;
+			}
 			if (used == 0)
 			{
 				header = 0;

@@ -250,7 +250,11 @@ namespace Jalmebex.USI
 
 		public void Logout()
 		{
-			if (_service != null) ((ICommunicationObject)_service).Close();
+			if (_service != null)
+			{
+				var channel = (ICommunicationObject)_service;
+				if (channel.State == CommunicationState.Faulted) channel.Abort(); else channel.Close();
+			}
 			_service = null;
 			if (_factory != null) _factory.Close();
 			_factory = null;

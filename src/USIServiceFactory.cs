@@ -38,13 +38,14 @@ namespace Jalmebex.USI
 
         /// <summary>
         /// The channel is closed before its factory. The channel reference is not cleared, so Get
-        /// still returns it after Close.
+        /// still returns it after Close. A faulted channel cannot close, so it is aborted.
         /// </summary>
         public static void Close()
         {
             if (_service != null)
             {
-                ((ICommunicationObject)_service).Close();
+                var channel = (ICommunicationObject)_service;
+                if (channel.State == CommunicationState.Faulted) channel.Abort(); else channel.Close();
             }
 
             if (_factory != null)
