@@ -158,9 +158,9 @@ namespace Jalmebex.USI
 
 		public XDocument ListCredentialsXml()
 		{
-			var xxx = ListCredentials();
+			var credentials = ListCredentials();
 			return ResponseXmlList(new XElement("logged-in", _alias), 
-				from each in xxx
+				from each in credentials
 				select new XElement("credential",
 					new XElement("alias", each.Alias),
 					new XElement("device-name", each.DeviceName),
@@ -193,10 +193,8 @@ namespace Jalmebex.USI
 			SecureString password = new SecureString();
 			if (!String.IsNullOrEmpty(with.password))
 			{
-				string text = with.password;
-				for (int index = 0; index < text.Length; index++)
+				foreach (char ch in with.password)
 				{
-					char ch = text[index];
 					password.AppendChar(ch);
 				}
 			}
@@ -539,11 +537,11 @@ namespace Jalmebex.USI
 			else if (request.elementTryOpen("drivers-licence"))
 			{
 				// <drivers-licence>
-				request.elementText("number", out string de);
+				request.elementText("number", out string dn);
 				request.elementState("state", out StateListType ds);
 				doc = new DriversLicenceDocumentType()
 				{
-					LicenceNumber = de,
+					LicenceNumber = dn,
 					State = ds
 				};
 				request.elementClose();
@@ -552,7 +550,7 @@ namespace Jalmebex.USI
 			{
 				// <medicare>
 				request.elementText("card-number", out string cn);
-				request.elementText("individual-number", out string ei);
+				request.elementText("individual-number", out string irn);
 				request.elementText("expiry-date", out string ex); // "YYYY-MM" but -MM not included some places (bug in spec doc?)
 				request.elementText("card-colour", out string cc2);
 				request.elementText("name-line-1", out string m1);
@@ -567,7 +565,7 @@ namespace Jalmebex.USI
 				doc = new MedicareDocumentType()
 				{
 					MedicareCardNumber = cn,
-					IndividualRefNumber = ei,
+					IndividualRefNumber = irn,
 					ExpiryDate = ex,
 					CardColour = mc,
 					NameLine1 = m1,
@@ -580,10 +578,10 @@ namespace Jalmebex.USI
 			else if (request.elementTryOpen("passport"))
 			{
 				// <passport>
-				request.elementText("number", out string in_);
+				request.elementText("number", out string pn);
 				doc = new PassportDocumentType()
 				{
-					DocumentNumber = in_
+					DocumentNumber = pn
 				};
 				request.elementClose();
 			}
