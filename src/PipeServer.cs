@@ -46,7 +46,7 @@ namespace Jalmebex.USI
 			}
 			else
 			{
-				Read(stream, (int)value, out byte[] data);
+				Read(stream, value, out byte[] data);
 				request = XDocument.Load(new MemoryStream(data));
 			}
 		}
@@ -82,13 +82,13 @@ namespace Jalmebex.USI
 			}
 		}
 
-		private void Read(Stream stream, int request, out byte[] data)
+		private void Read(Stream stream, int length, out byte[] data)
 		{
 			int got = 0;
-			data = new byte[request];
-			while (got < request)
+			data = new byte[length];
+			while (got < length)
 			{
-				int n = stream.Read(data, got, request - got);
+				int n = stream.Read(data, got, length - got);
 				if (n == 0) throw new Exception("Read body to short");
 				got += n;
 			}
