@@ -27,7 +27,7 @@ namespace Jalmebex.USI
         /// </summary>
         public void root(string name)
         {
-            System.Xml.Linq.XElement element = _document.Root;
+            XElement element = _document.Root;
             if (element == null || element.Name != name)
             {
                 throw new Exception(String.Format("Expecting root <{0}> element", name));
